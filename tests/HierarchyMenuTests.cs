@@ -77,7 +77,7 @@ namespace DashboardModels.Tests
         [Fact]
         public void TreeViewDataWithoutRootTakesTheFirstRowAndEmptyGivesEmpty()
         {
-            var branch = new[] { Row(5, "1.5", "Sales", 1), Row(9, "1.5.9", "North", 5), Row(6, "1.6", "Finance", 1) };
+            var branch = Menu().Skip(1).ToArray();
 
             var root = Assert.Single(HierarchyMenuInfo.GetTreeViewData(branch));
 
