@@ -37,6 +37,10 @@ namespace DashboardModels.Tests
             HierarchyMenuInfo.ExcludeParents(ref rows, new Employee { id = 5 });
             Assert.Equal(new[] { 5, 9 }, rows.Select(r => r.id));
 
+            var withSibling55 = Menu().Append(Row(55, "1.55", "Service", 1)).Append(Row(56, "1.55.56", "Repairs", 55)).ToArray();
+            HierarchyMenuInfo.ExcludeParents(ref withSibling55, new Employee { id = 5 });
+            Assert.Equal(new[] { 5, 9 }, withSibling55.Select(r => r.id));
+
             var all = Menu();
             var unchanged = all;
             HierarchyMenuInfo.ExcludeParents(ref unchanged, null);

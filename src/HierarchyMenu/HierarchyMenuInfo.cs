@@ -50,7 +50,8 @@ namespace DashboardModels.Models.HierarchyMenu
         }
 
         /// <summary>
-        /// Keeps the employee's own row and every row whose treeKey begins with that row's treeKey.
+        /// Keeps the employee's own row and every row whose treeKey begins with that row's treeKey
+        /// followed by a dot, so that "1.5" keeps "1.5.9" but not its sibling "1.55".
         /// The array stays unchanged if employee is null or has no row.
         /// </summary>
         public static void ExcludeParents(ref HierarchyMenuInfo[] menuItems, Employee employee)
@@ -62,7 +63,7 @@ namespace DashboardModels.Models.HierarchyMenu
             var employeeTreeKey = menuItems.FirstOrDefault(m => m.id == employee.id);
             if (employeeTreeKey != null)
             {
-                menuItems = menuItems.Where(m => !string.IsNullOrEmpty(m.treeKey) && m.treeKey.StartsWith(employeeTreeKey.treeKey) ||
+                menuItems = menuItems.Where(m => !string.IsNullOrEmpty(m.treeKey) && (m.treeKey + ".").StartsWith(employeeTreeKey.treeKey + ".") ||
                                                  m.id == employeeTreeKey.id).ToArray();
             }
         }
