@@ -60,11 +60,11 @@ namespace DashboardModels.Models.HierarchyMenu
             {
                 return;
             }
-            var employeeTreeKey = menuItems.FirstOrDefault(m => m.id == employee.id);
-            if (employeeTreeKey != null)
+            var employeeMenuItem = menuItems.FirstOrDefault(m => m.id == employee.id);
+            if (employeeMenuItem != null)
             {
-                menuItems = menuItems.Where(m => !string.IsNullOrEmpty(m.treeKey) && (m.treeKey + ".").StartsWith(employeeTreeKey.treeKey + ".") ||
-                                                 m.id == employeeTreeKey.id).ToArray();
+                menuItems = menuItems.Where(m => !string.IsNullOrEmpty(m.treeKey) && (m.treeKey + ".").StartsWith(employeeMenuItem.treeKey + ".") ||
+                                                 m.id == employeeMenuItem.id).ToArray();
             }
         }
 
