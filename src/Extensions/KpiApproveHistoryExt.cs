@@ -12,13 +12,12 @@ namespace DashboardModels.Models.Extensions
         /// </summary>
         public static IQueryable<CommentData> ToCommentsData(this IQueryable<KpiApproveHistory> lastComment, IQueryable<Dashboard.DB.Models.Employee> employees)
         {
-            var tempEmployees = employees.ToShortEmployes();
-            return from approveHistory1 in lastComment
-                join employee in tempEmployees on approveHistory1.requestEmployee_id equals employee.id
+            return from approveHistory in lastComment
+                join employee in employees.ToShortEmployes() on approveHistory.requestEmployee_id equals employee.id
                 select new CommentData
                 {
-                    comment = approveHistory1.comment,
-                    hst_datetime = approveHistory1.hst_datetime,
+                    comment = approveHistory.comment,
+                    hst_datetime = approveHistory.hst_datetime,
                     fullname = employee.nameWithPosition,
                 };
         }
