@@ -75,7 +75,7 @@ namespace DashboardModels.Models.HierarchyMenu
         /// </summary>
         public static void OrderByFullName(ref HierarchyMenuInfo[] menuItems) 
         {
-            Dictionary<int, string> names = menuItems.Select(e => new { Key = e.id, Value = e.name }).ToDictionary(d => d.Key, d => d.Value);
+            Dictionary<int, string> names = menuItems.ToDictionary(e => e.id, e => e.name);
             foreach (var menuItem in menuItems)
             {
                 int[] ids = menuItem.treeKey.Split(new[] { '.' }, StringSplitOptions.RemoveEmptyEntries).Select(c => Convert.ToInt32(c)).ToArray();
@@ -132,7 +132,6 @@ namespace DashboardModels.Models.HierarchyMenu
                     AddChildItems(menuItems, newHierarchyMenuItem);
                 }
             }
-            return;
         }
 
         /// <summary>
